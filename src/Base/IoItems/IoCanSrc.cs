@@ -1,0 +1,9 @@
+namespace ConfigurationParser.Base.IoItems
+{
+    /// <summary>
+    /// Reuses the IoOperand attributes.
+    /// </summary>
+    public class IoCanSrc : IoOperand
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ConfigurationParser.Base.IoItems
+{
+    /// <summary>
+    /// Reuses the IoPriority attributes.
+    /// </summary>
+    public class IoEventOnly : IoPriority
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ConfigurationParser.BaseExtension
+{
+    /// <summary>
+    /// Same shape as RemoveItems, told apart only by the element name.
+    /// </summary>
+    public class AddItems: RemoveItems
+    {
+    }
+}
