@@ -24,8 +24,8 @@ namespace ConfigurationParser
 			var fileContent = Serializer.DeserializeFromFile(objType, filePath);
 
 			var dataLines = File.ReadLines(filePath).ToArray();
-			// Splits only on CRLF, matching the serializer's newline on Windows.
-			var serializeLines = Serializer.Serialize(objType, fileContent).Split(new[] { "\r\n" }, StringSplitOptions.None);
+			// Splits on the serializer's own newline, which is the platform's.
+			var serializeLines = Serializer.Serialize(objType, fileContent).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 			var lines1Skipped = 0;
 			var lines2Skipped = 0;
 
