@@ -75,7 +75,7 @@ namespace ConfigurationParser
 				found1 = SearchLine(file1, line2, ref lines1Skipped);
 
 				// line found right at the current position
-				if (lines1Skipped == lines1)
+				if (lines1Skipped == lines1 && file1[lines1] == line2)
 				{
 					// A marker meaning found with no lines in between, so an empty result is not
 					// read as not found.
@@ -90,7 +90,7 @@ namespace ConfigurationParser
 				found2 = SearchLine(file2, line1, ref lines2Skipped);
 
 				// line found right at the current position
-				if (lines2Skipped == lines2)
+				if (lines2Skipped == lines2 && file2[lines2] == line1)
 				{
 					found2 = "\n";
 				}
