@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 namespace ConfigurationParser.Tests
@@ -12,24 +10,41 @@ namespace ConfigurationParser.Tests
 		[Fact]
 		public void MainChecksKnownFilesInFolderTreeAndSkipsUnknownOnes()
 		{
-			var root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-			var configDir = Path.Combine(root, "config");
-			var reportDir = Path.Combine(root, "report");
-			Directory.CreateDirectory(Path.Combine(configDir, "sub"));
-			File.WriteAllText(Path.Combine(configDir, "Hardware.xml"), "<HardwareVersionTypes>\n  <HardwareVersionType Version=\"1\" />\n</HardwareVersionTypes>\n");
-			File.WriteAllText(Path.Combine(configDir, "other.xml"), "<Other />\n");
-			File.WriteAllText(Path.Combine(configDir, "sub", "42.xml"), "<Spec Id=\"42\" />\n");
-
-			Program.Main(new[] { configDir, reportDir });
-
-			foreach (var report in new[] { "errors.html", "hints.html", "warnings.html" })
+			using (var run = new CheckerRun(
+				"Hardware.xml", "<HardwareVersionTypes>\n  <HardwareVersionType Version=\"1\" />\n</HardwareVersionTypes>\n",
+				"other.xml", "<Other />\n",
+				"sub/42.xml", "<Spec Id=\"42\" />\n"))
 			{
-				var text = File.ReadAllText(Path.Combine(reportDir, report));
-				Assert.Contains("Hardware.xml", text);
-				Assert.Contains("42.xml", text);
-				Assert.DoesNotContain("other.xml", text);
+				foreach (var report in new[] { "errors.html", "hints.html", "warnings.html" })
+				{
+					var text = run.Report(report);
+					Assert.Contains("Hardware.xml", text);
+					Assert.Contains("42.xml", text);
+					Assert.DoesNotContain("other.xml", text);
+				}
 			}
-			Directory.Delete(root, true);
+		}
+
+		/// <summary>
+		/// A name that only contains a known one is not read; had it been, its root element would
+		/// stop the walk.
+		/// </summary>
+		[Fact]
+		public void OnlyExactFileNamesAreRecognised()
+		{
+			using (var run = new CheckerRun(
+				"MyBase.xml", "<Other />\n",
+				"Base.xml.bak", "<Other />\n",
+				"4a.xml", "<Other />\n",
+				"1234.xml", CheckerRun.Declaration + "<Spec Id=\"1234\" />"))
+			{
+				var errors = run.Report("errors.html");
+				Assert.Contains("1234.xml", errors);
+				Assert.DoesNotContain("<table", errors);
+				Assert.DoesNotContain("MyBase.xml", errors);
+				Assert.DoesNotContain("Base.xml.bak", errors);
+				Assert.DoesNotContain("4a.xml", errors);
+			}
 		}
 	}
 }
