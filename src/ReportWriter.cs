@@ -172,7 +172,7 @@ namespace ConfigurationParser
 				{
 					if (changed)
 					{
-						currChar.Append("</B></font>");
+						currChar.Insert(0, "</B></font>");
 					}
 					changed = false;
 				}

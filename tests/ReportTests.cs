@@ -52,7 +52,7 @@ namespace ConfigurationParser.Tests
 			using (var run = new CheckerRun("Hardware.xml", Hardware("  <HardwareVersionType FmType=\"B\" Version=\"2\" />")))
 			{
 				Assert.Contains("<B>Line: 4</B><BR>", run.Report("warnings.html"));
-				Assert.Contains("FmType=\"B\" Version=", run.Report("warnings.html"));
+				Assert.Contains("FmType=\"B\" Version</B></font>=\"", run.Report("warnings.html"));
 				Assert.DoesNotContain("<table", run.Report("errors.html"));
 				Assert.DoesNotContain("Line:", run.Report("hints.html"));
 			}
@@ -85,7 +85,7 @@ namespace ConfigurationParser.Tests
 				Assert.Contains("<td width=\"100px\">4</td>\n<td width=\"50%\">    &lt;Add /&gt;\n</td><td width=\"50%\"><font color=\"Red\"><B>REMOVED</B></font></td>", errors);
 				Assert.Contains("<td width=\"100px\">6</td>\n<td width=\"50%\"><font color=\"Red\"><B>REMOVED</B></font></td><td width=\"50%\">    &lt;Add /&gt;\n</td>", errors);
 				Assert.DoesNotContain("&lt;/Patch&gt;", errors);
-				Assert.Contains("<td width=\"100px\">4</td>\n<td width=\"50%\">  &lt;HardwareVersionType Version=\"2\" <font color=\"orange\"><B>Colour=\"red\" </B></font><font color=\"orange\"><B>/&gt;</B></font></td>", errors);
+				Assert.Contains("<td width=\"100px\">4</td>\n<td width=\"50%\">  &lt;HardwareVersionType Version=\"2\" <font color=\"orange\"><B>Colour=\"red\"</B></font> <font color=\"orange\"><B>/&gt;</B></font></td>", errors);
 				Assert.Equal(3, errors.Split("<tr><td").Length - 1);
 			}
 		}
