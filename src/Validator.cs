@@ -147,7 +147,7 @@ namespace ConfigurationParser
 				{
 					return missingNewLine.ToString();
 				}
-				missingNewLine.AppendLine(sr[i]);
+				missingNewLine.AppendLine().Append(sr[i]);
 				lines++;
 				if(lines > 10)
 				{
