@@ -136,18 +136,18 @@ namespace ConfigurationParser
 		/// Returns the lines passed before the match; returns empty when more than ten lines are
 		/// passed or the end is hit, and leaves linesSkipped at the last index examined.
 		/// </summary>
-		private string SearchLine(string[] sr, string line, ref int linesSkipped)
+		private string SearchLine(string[] fileLines, string line, ref int linesSkipped)
 		{
 			var lines = 0;
-			var missingNewLine = new StringBuilder();
-			for (var i = linesSkipped; i < sr.Length; i++)
+			var skippedLines = new StringBuilder();
+			for (var i = linesSkipped; i < fileLines.Length; i++)
 			{
 				linesSkipped = i;
-				if (sr[i] == line)
+				if (fileLines[i] == line)
 				{
-					return missingNewLine.ToString();
+					return skippedLines.ToString();
 				}
-				missingNewLine.AppendLine().Append(sr[i]);
+				skippedLines.AppendLine().Append(fileLines[i]);
 				lines++;
 				if(lines > 10)
 				{
@@ -161,12 +161,12 @@ namespace ConfigurationParser
 		/// Returns the next line that is not blank and not inside an XML comment, advancing the
 		/// position; returns an empty string at the end of the array.
 		/// </summary>
-		private string GetNonEmptyLine(string[] sr, ref int linesSkipped)
+		private string GetNonEmptyLine(string[] fileLines, ref int linesSkipped)
 		{
 			var inComment = false;
-			while (linesSkipped < sr.Length)
+			while (linesSkipped < fileLines.Length)
 			{
-				var line = sr[linesSkipped];
+				var line = fileLines[linesSkipped];
 				linesSkipped++;
 				if (inComment && line.Contains("-->"))
 				{
